@@ -266,6 +266,8 @@ namespace Education
             }
             catch (System.FormatException)
             { }
+            catch (System.IndexOutOfRangeException)
+            { }
             // чтение настроек программы
             try
             {
@@ -276,15 +278,15 @@ namespace Education
                 Port.PortName = configs.ReadLine();
                 Port.Parity = (Parity)Enum.Parse(typeof(Parity), configs.ReadLine());
                 Port.StopBits = (StopBits)Enum.Parse(typeof(StopBits), configs.ReadLine());
-                // Convert.ToInt16 throws for baud rates above 32767. Any failure here drops to the
-                // defaults below, including choosing the first available port name.
-                Port.BaudRate = Convert.ToInt16(configs.ReadLine());
+                // Any failure here drops to the defaults below, including choosing the first
+                // available port name.
+                Port.BaudRate = Convert.ToInt32(configs.ReadLine());
                 Port.DtrEnable = true;
-                Port.ParityReplace = (byte)64;
                 Port.ReadTimeout = 0;
                 Port.RtsEnable = true;
                 Port.WriteBufferSize = 4096;
                 CurrentProgrammSettings.GPS_port = Port;
+                GPSserialPort = Port;
                 CurrentProgrammSettings.CurrentPositionMarkSize = Convert.ToInt16(configs.ReadLine());
                 CurrentProgrammSettings.TrackPontMarkSize = Convert.ToInt16(configs.ReadLine());
                 configs.Close();
@@ -575,6 +577,7 @@ namespace Education
                 string InStr = "";
                 try { InStr = GPSserialPort.ReadExisting(); }
                 catch (System.IO.IOException ex) { label2.Text = ex.Message; }
+                catch (TimeoutException) { }
                 NMEAoutput.NMEA_TextBox = InStr;
                 // ReadExisting returns whatever has arrived, so a sentence may be split across
                 // ticks. A fragment either fails the "GPGGA" test or fails to parse.

@@ -219,7 +219,6 @@ namespace Education
             // GPSserialPort
             // 
             this.GPSserialPort.DtrEnable = true;
-            this.GPSserialPort.ParityReplace = ((byte)(64));
             this.GPSserialPort.PortName = "COM7";
             this.GPSserialPort.ReadTimeout = 0;
             this.GPSserialPort.RtsEnable = true;

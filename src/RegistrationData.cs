@@ -1,0 +1,9 @@
+namespace Education
+{
+    //регистрационные данные пользователя
+    public struct RegistrationData
+    {
+        public string UserName;
+        public string SerialNumber;
+    }
+}
