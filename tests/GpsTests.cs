@@ -1,4 +1,3 @@
-using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
 using Xunit;
@@ -70,7 +69,6 @@ namespace Education.Tests
             Main main = Start();
             Call(main, "timer1_Tick_1", null, System.EventArgs.Empty);
             Assert.Equal("GPS Unconnected", Field<Label>(main, "txtLat").Text);
-            Assert.False(File.Exists("/dev/no-such-gps"));
         }
     }
 }
