@@ -269,11 +269,12 @@ namespace Education
             catch (System.IndexOutOfRangeException)
             { }
             // чтение настроек программы
+            StreamReader configs = null;
             try
             {
                 // Line order must match the writes at 824 to 829: port name, parity, stop bits,
                 // baud rate, position mark size, track mark size.
-                StreamReader configs = new StreamReader("Configuration.cfg");
+                configs = new StreamReader("Configuration.cfg");
                 SerialPort Port = new SerialPort(this.components);
                 Port.PortName = configs.ReadLine();
                 Port.Parity = (Parity)Enum.Parse(typeof(Parity), configs.ReadLine());
@@ -293,6 +294,7 @@ namespace Education
             }
             catch
             {
+                if (configs != null) configs.Close();
                 CurrentProgrammSettings.CurrentPositionMarkSize = 10;
                 CurrentProgrammSettings.TrackPontMarkSize = 10;
                 CurrentProgrammSettings.GPS_port = GPSserialPort;
@@ -489,6 +491,7 @@ namespace Education
                 string drawString = string.Format("{0:G}", i);
                 System.Drawing.Font drawFont = new System.Drawing.Font("Tahoma", CurrentProgrammSettings.TrackPontMarkSize);
                 g.DrawString(drawString, drawFont, Brushes.Red, pt2);
+                drawFont.Dispose();
 
             }
             if (PositionDataAvailable && MapConected)
@@ -503,12 +506,15 @@ namespace Education
                 g.DrawEllipse(PenStyle, CurrentPont.X, CurrentPont.Y,
                     CurrentProgrammSettings.CurrentPositionMarkSize, CurrentProgrammSettings.CurrentPositionMarkSize);
             }
+            PenStyle.Dispose();
         }
         //процесс привязки карты
         void MapAnchoringControl()
         {
-            imageStreamSource = new FileStream(PathToMap, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
-            BitmapDecoder decoder = BitmapDecoder.Create(imageStreamSource, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
+            MapConected = false;
+            label1.Text = "Map hasn't got anchors";
+            Stream decoderStream = new FileStream(PathToMap, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            BitmapDecoder decoder = BitmapDecoder.Create(decoderStream, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
             // The in-place writer is only used to read Subject and Comment. When it is null, the
             // map is treated as unanchored.
             InPlaceBitmapMetadataWriter inplace = decoder.Frames[0].CreateInPlaceBitmapMetadataWriter();
@@ -534,6 +540,7 @@ namespace Education
                 }
             }
             else label2.Text = "";
+            decoderStream.Close();
         }
         //перерисовка треков при измении размеров окна
         void Form1_ClientSizeChanged(object sender, EventArgs e)
@@ -606,7 +613,7 @@ namespace Education
                             pictureBox1.Invalidate();
                             MediaPlayerDriver(PassPoints);
                         }
-                        catch(FormatException)
+                        catch (Exception ex) when (ex is FormatException || ex is IndexOutOfRangeException)
                         {
                             PositionDataAvailable = false;
                             txtLat.Text = "Position Data Unavailable";
@@ -642,6 +649,7 @@ namespace Education
                 {
                     pictureBox1.Image.Dispose();
                     pictureBox1.Image = null;
+                    imageStreamSource.Close();
                 }
                 // Image.FromStream needs its stream kept open for the life of the image, so this
                 // stream stays in imageStreamSource. FileShare.ReadWrite lets the anchoring code

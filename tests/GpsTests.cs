@@ -63,6 +63,15 @@ namespace Education.Tests
         }
 
         [Fact]
+        public void SentenceCutShortShowsPositionDataUnavailable()
+        {
+            WriteConfiguration(StartSource("$GPGGA,0229"));
+            Main main = Start();
+            PollGps(main);
+            Assert.Equal("Position Data Unavailable", Field<Label>(main, "txtLat").Text);
+        }
+
+        [Fact]
         public void PortThatCannotBeOpenedShowsGpsUnconnected()
         {
             WriteConfiguration("/dev/no-such-gps");

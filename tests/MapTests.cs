@@ -14,7 +14,7 @@ namespace Education.Tests
             Main main = Start();
             OpenMap(main);
             Assert.Equal(new Size(600, 400), Field<PictureBox>(main, "pictureBox1").Image.Size);
-            Assert.Equal("Map status", Field<Label>(main, "label1").Text);
+            Assert.Equal("Map hasn't got anchors", Field<Label>(main, "label1").Text);
         }
 
         [Fact]
@@ -40,6 +40,10 @@ namespace Education.Tests
             AnchorPoint[] anchors = Field<AnchorPoint[]>(main, "MapAnchor");
             Assert.Equal(new Point(550, 340), anchors[1].PixelCoordinates);
             Assert.Equal(55.5, anchors[1].DegreesOfLatitude);
+
+            OpenMap(main);
+            Assert.Equal("Map hasn't got anchors", Field<Label>(main, "label1").Text);
+            Assert.False(Field<bool>(main, "MapConected"));
         }
 
         [Fact]

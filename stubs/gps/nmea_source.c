@@ -1,7 +1,8 @@
 /* Stand-in for a GPS receiver (a device): it opens a pseudo-terminal, prints the path of its
    port and writes a $GPGGA sentence a second to it. The positions are given in decimal degrees,
    "LAT,LON" (south and west negative); each is held for six seconds (two polls of the program's
-   timer1), then the last one goes on. */
+   timer1), then the last one goes on. An argument that starts with '$' is written as it is given,
+   with no line end, as a line cut in the middle of a sentence. */
 #define _GNU_SOURCE
 #include <fcntl.h>
 #include <math.h>
@@ -23,11 +24,11 @@ int main(int argc, char **argv)
 {
     double lat, lon;
     for (int i = 1; i < argc; i++)
-        if (sscanf(argv[i], "%lf,%lf", &lat, &lon) != 2)
+        if (argv[i][0] != '$' && sscanf(argv[i], "%lf,%lf", &lat, &lon) != 2)
             argc = 1;
     if (argc < 2)
     {
-        fprintf(stderr, "usage: %s LAT,LON [LAT,LON ...]\n", argv[0]);
+        fprintf(stderr, "usage: %s LAT,LON|$TEXT [LAT,LON|$TEXT ...]\n", argv[0]);
         return 2;
     }
     int master = posix_openpt(O_RDWR | O_NOCTTY);
@@ -48,7 +49,14 @@ int main(int argc, char **argv)
     for (int second = 0;; second++)
     {
         int i = 1 + second / 6;
-        sscanf(argv[i < argc ? i : argc - 1], "%lf,%lf", &lat, &lon);
+        const char *given = argv[i < argc ? i : argc - 1];
+        if (given[0] == '$')
+        {
+            dprintf(master, "%s", given);
+            sleep(1);
+            continue;
+        }
+        sscanf(given, "%lf,%lf", &lat, &lon);
         char latitude[32], longitude[32], body[128];
         coordinate(latitude, lat, 2);
         coordinate(longitude, lon, 3);
