@@ -783,13 +783,13 @@ namespace Education
             else label2.BackColor = this.BackColor;
         }
         //вызов окна о программе
-        private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutBox1 AboutProgramm = new AboutBox1();
             AboutProgramm.ShowDialog(this);
         }
         //вызов окна помощи
-        private void registrationToolStripMenuItem_Click(object sender, EventArgs e)
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             System.Diagnostics.Process p = new System.Diagnostics.Process();
             p.StartInfo.UseShellExecute = true;
@@ -799,7 +799,7 @@ namespace Education
             catch { MessageBox.Show("Can't find help file"); }
         }
         //вызов окна регистрации
-        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        private void registrationToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RegistrationForm registerUser = new RegistrationForm();
             registerUser.ShowDialog(this);

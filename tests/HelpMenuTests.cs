@@ -20,12 +20,12 @@ namespace Education.Tests
         public void RegistrationDialogStoresWhatMainReadsBack()
         {
             Main main = Start();
-            int answered = Answer(() => Menu(main, "aboutToolStripMenuItem"), Register("Tester", ""), Press("OK"), Register("Tester", "1-2-3"));
+            int answered = Answer(() => Menu(main, "registrationToolStripMenuItem"), Register("Tester", ""), Press("OK"), Register("Tester", "1-2-3"));
             Assert.Equal(3, answered);
             Assert.Equal("Tester", main.Registration.UserName);
             Assert.Equal("1-2-3", main.Registration.SerialNumber);
 
-            Answer(() => Menu(main, "aboutToolStripMenuItem"), Register("Test;er", "1-2-3"));
+            Answer(() => Menu(main, "registrationToolStripMenuItem"), Register("Test;er", "1-2-3"));
             Assert.Equal("Unregistered", main.Registration.UserName);
         }
 
@@ -55,7 +55,7 @@ namespace Education.Tests
         {
             Main main = Start();
             string shown = null;
-            Answer(() => Menu(main, "aboutToolStripMenuItem1"), dialog =>
+            Answer(() => Menu(main, "aboutToolStripMenuItem"), dialog =>
             {
                 shown = Field<Label>(dialog, "labelTitle").Text + " " + Field<Label>(dialog, "labelVersion").Text;
                 dialog.Close();
