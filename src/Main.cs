@@ -113,7 +113,7 @@ namespace Education
         TrackPointsEditor TrackPointsRedaktor = new TrackPointsEditor();  //редактор данных для воспроизведения
         NMEAdata NMEAoutput = new NMEAdata();                             //текущие данные GPS
         MediaPlayer MediaOutputWindow = new MediaPlayer();                //окошко воспроизведения медиа данных
-        public AnchorPoint MyMethod
+        public AnchorPoint NewMapAnchor
         {
             set 
             {
@@ -189,9 +189,9 @@ namespace Education
             splitContainer1.Panel2.Scroll += new ScrollEventHandler(this.Panel2_Scroll);
             pictureBox1.MouseUp += new MouseEventHandler(this.pictureBox1_MouseUp);
             pictureBox1.MouseDown += new MouseEventHandler(this.pictureBox1_MouseDown);
-            FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
+            FormClosing += new FormClosingEventHandler(this.Main_FormClosing);
             pictureBox1.Paint += new PaintEventHandler(this.pictureBox1_Paint);
-            this.ClientSizeChanged += new EventHandler(this.Form1_ClientSizeChanged);
+            this.ClientSizeChanged += new EventHandler(this.Main_ClientSizeChanged);
             NMEAoutput.Owner = this;
             TrackPointsRedaktor.Owner = this;
             MediaOutputWindow.Owner = this;
@@ -401,7 +401,7 @@ namespace Education
             }
         }
         //при закрытии окна удаляем врменный файл и сохраняем системные данные
-        void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        void Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             GPSserialPort.Close();
             // The anchored temp.jpg is removed here, so anchors not saved with Save Map are lost.
@@ -543,7 +543,7 @@ namespace Education
             decoderStream.Close();
         }
         //перерисовка треков при измении размеров окна
-        void Form1_ClientSizeChanged(object sender, EventArgs e)
+        void Main_ClientSizeChanged(object sender, EventArgs e)
         {
             pictureBox1.Invalidate();
         }

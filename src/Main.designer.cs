@@ -404,7 +404,7 @@ namespace Education
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "Main";
             this.Text = "GPS guide 1.0b";
-            this.ClientSizeChanged += new System.EventHandler(this.Form1_ClientSizeChanged);
+            this.ClientSizeChanged += new System.EventHandler(this.Main_ClientSizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel1.PerformLayout();

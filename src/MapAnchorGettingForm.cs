@@ -20,7 +20,7 @@ namespace Education
                 MessageBox.Show("Enter the longitude and the latitude in degrees");
                 return;
             }
-            ((Main)Owner).MyMethod = Anchor;
+            ((Main)Owner).NewMapAnchor = Anchor;
             Close();
         }
         private void buttonCancel_Click(object sender, EventArgs e)
