@@ -733,7 +733,7 @@ namespace Education
                         {
                             // One TrackPointsList is reused for every line. This works because
                             // TrackListEditor copies its fields into the new array.
-                            TrackPointsList Flush = new TrackPointsList();
+                            TrackPointsList LoadedPoint = new TrackPointsList();
                             // The list is cleared before reading, so a bad line leaves only the
                             // points read before it.
                             PassPoints = new TrackPointsList[0];
@@ -743,13 +743,13 @@ namespace Education
                                 // Each line is parsed in the current culture to match the ToString
                                 // calls at 1086. The leading space after "; " is accepted, and the
                                 // media path after the last ';' has none.
-                                Flush.Accuracy = double.Parse(temp[0]);
-                                Flush.Latitude = double.Parse(temp[1]);
-                                Flush.Longtitude = double.Parse(temp[2]);
-                                Flush.PassPoint.X = int.Parse(temp[3]);
-                                Flush.PassPoint.Y = int.Parse(temp[4]);
-                                Flush.PathToMedia = temp[5];
-                                PassPoints = NewTrackListEditor(PassPoints, Flush);
+                                LoadedPoint.Accuracy = double.Parse(temp[0]);
+                                LoadedPoint.Latitude = double.Parse(temp[1]);
+                                LoadedPoint.Longtitude = double.Parse(temp[2]);
+                                LoadedPoint.PassPoint.X = int.Parse(temp[3]);
+                                LoadedPoint.PassPoint.Y = int.Parse(temp[4]);
+                                LoadedPoint.PathToMedia = temp[5];
+                                PassPoints = NewTrackListEditor(PassPoints, LoadedPoint);
                             }
                             pictureBox1.Invalidate();
                             label2.Text = "Track loaded";
