@@ -155,7 +155,7 @@ namespace Education
                     createMetadata.Subject = "Map connected";
                     // There are eight fields separated by ';': longitude and latitude of anchor 0,
                     // then of anchor 1, then the pixel X and Y of each anchor. Numbers are written
-                    // in the current culture and read back at 925 with the current culture, so a
+                    // in the current culture and read back in MapAnchoringControl with the current culture, so a
                     // machine with a different decimal separator may not parse them.
                     createMetadata.Comment = Convert.ToString(MapAnchor[0].DegreesOfLongitude) + ";" + Convert.ToString(MapAnchor[0].DegreesOfLatitude) + ";" +
                                                 Convert.ToString(MapAnchor[1].DegreesOfLongitude) + ";" + Convert.ToString(MapAnchor[1].DegreesOfLatitude) + ';' +
@@ -272,7 +272,7 @@ namespace Education
             StreamReader configs = null;
             try
             {
-                // Line order must match the writes at 824 to 829: port name, parity, stop bits,
+                // Line order must match the writes in Main_FormClosing: port name, parity, stop bits,
                 // baud rate, position mark size, track mark size.
                 configs = new StreamReader("Configuration.cfg");
                 SerialPort Port = new SerialPort(this.components);
@@ -374,7 +374,7 @@ namespace Education
                 Ycurs = (p.Y - MapAnchor[0].PixelCoordinates.Y) / MapDegToPixHeight + MapAnchor[0].DegreesOfLatitude;
                 DegOfCursorLong = Xcurs;
                 DegOfCursorLat = Ycurs;
-                // This reverses the conversion at 995 for display. The fractional degrees times 60
+                // This reverses the conversion in timer1_Tick_1 for display. The fractional degrees times 60
                 // give minutes, so 55.5 is shown as "55,30.0000E". The integer part comes from
                 // truncation by the (int) cast.
                 label4.Text = Convert.ToString((int)DegOfCursorLong) + ',' + (0.6 * ((DegOfCursorLong % 1) * 100)).ToString("00.0000") + 'E';
@@ -454,7 +454,7 @@ namespace Education
         {
             if (MapConected == true)
             {
-                // The pixel differences are int but become double in the division at 875, so
+                // The pixel differences are int but become double in the division below, so
                 // fractional scales are kept.
                 int tempXpix = MapAnchor[1].PixelCoordinates.X - MapAnchor[0].PixelCoordinates.X;
                 int tempYpix = MapAnchor[1].PixelCoordinates.Y - MapAnchor[0].PixelCoordinates.Y;
@@ -497,7 +497,7 @@ namespace Education
             if (PositionDataAvailable && MapConected)
             {
                 Point CurrentPont = new Point();
-                // This is the inverse of the mapping at 791. Offset from anchor 0 in degrees times
+                // This is the inverse of the mapping in pictureBox1_MouseMove. Offset from anchor 0 in degrees times
                 // pixels per degree, plus anchor 0's pixel position.
                 CurrentPont.X = (int)(MapAnchor[0].PixelCoordinates.X + (Longitude - MapAnchor[0].DegreesOfLongitude) * MapDegToPixWidth);
                 CurrentPont.Y = (int)(MapAnchor[0].PixelCoordinates.Y + (Latitude - MapAnchor[0].DegreesOfLatitude) * MapDegToPixHeight);
@@ -721,7 +721,7 @@ namespace Education
         {
             try
             {
-                // Loading, like saving at 1078, proceeds only when a serial part matches.
+                // Loading, like saving in trackToolStripMenuItem1_Click, proceeds only when a serial part matches.
                 // Otherwise the menu item silently does nothing.
                 if (ID0 == (ushort)int.Parse(Registration.SerialNumber.Split('-')[0]))
                 {
@@ -741,7 +741,7 @@ namespace Education
                             {
                                 string[] temp = loadStream.ReadLine().Split(';');
                                 // Each line is parsed in the current culture to match the ToString
-                                // calls at 1086. The leading space after "; " is accepted, and the
+                                // calls in trackToolStripMenuItem1_Click. The leading space after "; " is accepted, and the
                                 // media path after the last ';' has none.
                                 LoadedPoint.Accuracy = double.Parse(temp[0]);
                                 LoadedPoint.Latitude = double.Parse(temp[1]);
