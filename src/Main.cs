@@ -341,39 +341,34 @@ namespace Education
         {
             // This returns a new array one element longer. The last element gets NewPoint's
             // fields, and input keeps its length.
-            TrackPointsList[] Temp = new TrackPointsList [input.GetLength(0)];
-            Temp = input;
-            TrackPointsList[] Temp2 = new TrackPointsList[Temp.GetLength(0) + 1];
-            Temp.CopyTo(Temp2, 0);
-            int i = Temp2.GetLength(0) - 1;
-            Temp2[i].PassPoint = NewPoint.PassPoint;
-            Temp2[i].PathToMedia = NewPoint.PathToMedia;
-            Temp2[i].Accuracy = NewPoint.Accuracy;
-            Temp2[i].Longtitude = NewPoint.Longtitude;
-            Temp2[i].Latitude = NewPoint.Latitude;
+            TrackPointsList[] Result = new TrackPointsList[input.GetLength(0) + 1];
+            input.CopyTo(Result, 0);
+            int i = Result.GetLength(0) - 1;
+            Result[i].PassPoint = NewPoint.PassPoint;
+            Result[i].PathToMedia = NewPoint.PathToMedia;
+            Result[i].Accuracy = NewPoint.Accuracy;
+            Result[i].Longtitude = NewPoint.Longtitude;
+            Result[i].Latitude = NewPoint.Latitude;
 
-            return Temp2;
+            return Result;
         }
         //обновление списка точек трека
         TrackPointsList[] NewTrackListEditor(TrackPointsList[]input, TrackPointsList NewPoint)
         {
-            TrackPointsList[] Temp2 = TrackListEditor(input, NewPoint);
-            TrackPointsRedaktor.CheckedTrack_ListBox = Temp2;
-            return Temp2;
+            TrackPointsList[] Result = TrackListEditor(input, NewPoint);
+            TrackPointsRedaktor.CheckedTrack_ListBox = Result;
+            return Result;
         }
         //получение мировых координат из оконных
         void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
             if (PathToMap != null && MapConected)
             {
-                double Xcurs, Ycurs;
                 Point p = pictureBox1.PointToClient(MousePosition);
                 // Cursor pixel offset from anchor 0 divided by pixels per degree, added to anchor
                 // 0's degrees. This is only valid once MapConnectingHandler has set the scales.
-                Xcurs = (p.X - MapAnchor[0].PixelCoordinates.X) / MapDegToPixWidth + MapAnchor[0].DegreesOfLongitude;
-                Ycurs = (p.Y - MapAnchor[0].PixelCoordinates.Y) / MapDegToPixHeight + MapAnchor[0].DegreesOfLatitude;
-                DegOfCursorLong = Xcurs;
-                DegOfCursorLat = Ycurs;
+                DegOfCursorLong = (p.X - MapAnchor[0].PixelCoordinates.X) / MapDegToPixWidth + MapAnchor[0].DegreesOfLongitude;
+                DegOfCursorLat = (p.Y - MapAnchor[0].PixelCoordinates.Y) / MapDegToPixHeight + MapAnchor[0].DegreesOfLatitude;
                 // This reverses the conversion in timer1_Tick_1 for display. The fractional degrees times 60
                 // give minutes, so 55.5 is shown as "55,30.0000E". The integer part comes from
                 // truncation by the (int) cast.
@@ -641,7 +636,7 @@ namespace Education
         }
         private void mapToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            openFileDialog1.Filter = string.Format("{0}", "JPEG File Format(*.jpg)|*.jpg");
+            openFileDialog1.Filter = "JPEG File Format(*.jpg)|*.jpg";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 PathToMap = openFileDialog1.FileName;
@@ -683,7 +678,7 @@ namespace Education
         }
         private void mapToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            saveFileDialog1.Filter = string.Format("{0}", "JPEG File Format(*.jpg)|*.jpg");
+            saveFileDialog1.Filter = "JPEG File Format(*.jpg)|*.jpg";
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // This copies the working file, so it needs a map opened in this session.
@@ -701,7 +696,7 @@ namespace Education
             int SerialPart;
             if (SerialParts.Length > 3 && int.TryParse(SerialParts[3], out SerialPart) && ID3 == (ushort)SerialPart)
             {
-                saveFileDialog1.Filter = string.Format("{0}", "TXT File Format(*.txt)|*.txt");
+                saveFileDialog1.Filter = "TXT File Format(*.txt)|*.txt";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     StreamWriter saveStream = new StreamWriter(saveFileDialog1.FileName);
@@ -725,7 +720,7 @@ namespace Education
                 // Otherwise the menu item silently does nothing.
                 if (ID0 == (ushort)int.Parse(Registration.SerialNumber.Split('-')[0]))
                 {
-                    openFileDialog1.Filter = string.Format("{0}", "TXT File Format(*.txt)|*.txt");
+                    openFileDialog1.Filter = "TXT File Format(*.txt)|*.txt";
                     if (openFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         StreamReader loadStream = new StreamReader(openFileDialog1.FileName);
