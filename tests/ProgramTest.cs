@@ -98,11 +98,18 @@ namespace Education.Tests
             return answered;
         }
 
-        // Answers a file dialog with a file in the test's folder.
+        // Answers a file dialog with a file in the test's folder. Mono's dialog first gets half a
+        // second to draw its image thumbnails: their thread holds a lock while it waits for this
+        // one, and closing the dialog takes that lock, so each would wait for the other.
         protected static Action<Form> ChooseFile(string name)
         {
             return dialog =>
             {
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(25);
+                }
                 dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = Path.GetFullPath(name);
                 dialog.Controls.OfType<Button>().First(button => button.Text == "Open" || button.Text == "Save").PerformClick();
             };
