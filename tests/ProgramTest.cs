@@ -38,6 +38,8 @@ namespace Education.Tests
                 source.Kill();
             if (SavedRegistration != null)
                 Registry.CurrentUser.CreateSubKey(CompanyKey).SetValue("GPS Guide", SavedRegistration);
+            else
+                Registry.CurrentUser.CreateSubKey(CompanyKey).DeleteValue("GPS Guide", false);
         }
 
         // A new main window, shown, with the agreement accepted where it is asked for.
